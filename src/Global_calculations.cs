@@ -755,7 +755,7 @@ namespace Farms
 
                 a = a + 1;
             }
-            while (a < LIFE);
+            while (a <= LIFE);
 
             COST_NOAD_LIFE = c;
 
@@ -871,7 +871,7 @@ namespace Farms
             GHG_COST_AD = GHG_TOT_AD * DEF_GHG_COST;
 
             //Current Run Cost Estimations - Slide #34
-            RUN_COST = (EN_COST_AD + RENT + CHP_MAINT_COST + GHG_COST + OPER_COST) / (1 - DEF_OVER);
+            RUN_COST = (EN_COST_AD + RENT_COST + CHP_MAINT_COST + GHG_COST_AD + OPER_COST) / (1 - DEF_OVER / 100);
 
             //Total annual cost for anaerobic digestion
             TOT_ANNUAL_AD = RUN_COST + LPG_GEN_MAINT_COST + DSL_GEN_MAINT_COST;
@@ -879,7 +879,7 @@ namespace Farms
             //Total annual cost for anaerobic digestion with loan
             TOT_ANNUAL_AD_LOAN = RUN_COST + LPG_GEN_MAINT_COST + DSL_GEN_MAINT_COST + LOAN_PAY;
 
-            OVER_COST = (DEF_OVER * RUN_COST);
+            OVER_COST = (DEF_OVER / 100 * RUN_COST);
 
             #endregion
 
@@ -917,7 +917,7 @@ namespace Farms
                     TAX_COST = 0;
                 }
 
-                BALANCE = TAX_COST + PRETAX_BALANCE;
+                BALANCE = PRETAX_BALANCE - TAX_COST;
 
                 // This uses the same growth and discount formula as the cost loops, so the present
                 // values can be compared.
@@ -1002,9 +1002,9 @@ namespace Farms
             int a = 1;
             double x = 0;
             double c = 0;
-            // This loop tests before the first pass, so LIFE ≤ 1 leaves COST_OFF_LIFE at 0.
-            // Otherwise it covers years 1 to LIFE−1.
-            while (a < LIFE)
+            // This loop tests before the first pass, so LIFE < 1 leaves COST_OFF_LIFE at 0.
+            // Otherwise it covers years 1 to LIFE.
+            while (a <= LIFE)
                 {
 
                 x = COST_OFFSITE * Math.Pow(1 + IR, a - 1) / Math.Pow(1 + MDR, a);
@@ -1124,7 +1124,7 @@ namespace Farms
         }
         /// <summary>
         /// For x in (0,1), counts decimals until rounding is no longer zero. For example, 0.04 goes
-        /// n1 → 0.0, n1 → 0.0, n2 → 0.04 and returns 3. Any other value returns 0.
+        /// n1 → 0.0, n2 → 0.04 and returns 2. Any other value returns 0.
         /// </summary>
         public static int double_conversion_int(string x)
         {
@@ -1135,8 +1135,8 @@ namespace Farms
                 converted = Convert.ToDouble(Convert.ToDouble(x).ToString("n" + i));
                 while (converted == 0)
                 {
-                    converted = Convert.ToDouble(Convert.ToDouble(x).ToString("n" + i));
                     i++;
+                    converted = Convert.ToDouble(Convert.ToDouble(x).ToString("n" + i));
                 }
                 return i;
             }
