@@ -99,31 +99,26 @@ namespace Farms
         {
             if (Global_calculations.animal_type == "COW")
             {
-                Global_calculations.FEN_CON_DSL = Global_calculations.FEN_CON_COW_DSL;
-                Global_calculations.FEN_CON_LPG = Global_calculations.FEN_CON_COW_LPG;
-                Global_calculations.EF_CH4_FER = Global_calculations.EF_CH4_FER_COW;
-                Global_calculations.EF_CH4_MAN = Global_calculations.EF_CH4_MAN_COW;
-                Global_calculations.EF_N2O_MAN = Global_calculations.EF_N2O_MAN_COW;
-                Global_calculations.WST_BULK = Global_calculations.WST_BULK_COW;
+                set_factors(Global_calculations.FEN_CON_COW_DSL, Global_calculations.FEN_CON_COW_LPG, Global_calculations.EF_CH4_FER_COW, Global_calculations.EF_CH4_MAN_COW, Global_calculations.EF_N2O_MAN_COW, Global_calculations.WST_BULK_COW);
             }
             else if (Global_calculations.animal_type == "PIG")
             {
-                Global_calculations.FEN_CON_DSL = Global_calculations.FEN_CON_PIG_DSL;
-                Global_calculations.FEN_CON_LPG = Global_calculations.FEN_CON_PIG_LPG;
-                Global_calculations.EF_CH4_FER = Global_calculations.EF_CH4_FER_PIG;
-                Global_calculations.EF_CH4_MAN = Global_calculations.EF_CH4_MAN_PIG;
-                Global_calculations.EF_N2O_MAN = Global_calculations.EF_N2O_MAN_PIG;
-                Global_calculations.WST_BULK = Global_calculations.WST_BULK_PIG;
+                set_factors(Global_calculations.FEN_CON_PIG_DSL, Global_calculations.FEN_CON_PIG_LPG, Global_calculations.EF_CH4_FER_PIG, Global_calculations.EF_CH4_MAN_PIG, Global_calculations.EF_N2O_MAN_PIG, Global_calculations.WST_BULK_PIG);
             }
             else
             {
-                Global_calculations.FEN_CON_DSL = Global_calculations.FEN_CON_POU_DSL;
-                Global_calculations.FEN_CON_LPG = Global_calculations.FEN_CON_POU_LPG;
-                Global_calculations.EF_CH4_FER = Global_calculations.EF_CH4_FER_POU;
-                Global_calculations.EF_CH4_MAN = Global_calculations.EF_CH4_MAN_POU;
-                Global_calculations.EF_N2O_MAN = Global_calculations.EF_N2O_MAN_POU;
-                Global_calculations.WST_BULK = Global_calculations.WST_BULK_POU;
+                set_factors(Global_calculations.FEN_CON_POU_DSL, Global_calculations.FEN_CON_POU_LPG, Global_calculations.EF_CH4_FER_POU, Global_calculations.EF_CH4_MAN_POU, Global_calculations.EF_N2O_MAN_POU, Global_calculations.WST_BULK_POU);
             }
+        }
+
+        static void set_factors(double fen_con_dsl, double fen_con_lpg, double ef_ch4_fer, double ef_ch4_man, double ef_n2o_man, double wst_bulk)
+        {
+            Global_calculations.FEN_CON_DSL = fen_con_dsl;
+            Global_calculations.FEN_CON_LPG = fen_con_lpg;
+            Global_calculations.EF_CH4_FER = ef_ch4_fer;
+            Global_calculations.EF_CH4_MAN = ef_ch4_man;
+            Global_calculations.EF_N2O_MAN = ef_n2o_man;
+            Global_calculations.WST_BULK = wst_bulk;
         }
 
         // The value for an int, double or string field, or null when it does not convert or

@@ -26,11 +26,9 @@ namespace Farms.Tests
         // examples/farm.txt followed by the given lines, which override its figures.
         static string farm(params string[] lines)
         {
-            string file = Path.GetTempFileName();
             List<string> all = new List<string>(File.ReadAllLines(Path.Combine(folder, "farm.txt")));
             all.AddRange(lines);
-            File.WriteAllLines(file, all);
-            return file;
+            return farm_of(all.ToArray());
         }
 
         static string farm_of(params string[] lines)
