@@ -1181,7 +1181,7 @@ namespace Farms
             oPara2 = oDoc.Content.Paragraphs.Add(ref oMissing);
             oPara2.Range.Font.Bold = 0;
             oPara2.Range.Font.Underline = Microsoft.Office.Interop.Word.WdUnderline.wdUnderlineNone;
-            oPara1.Format.Alignment = Word.WdParagraphAlignment.wdAlignParagraphLeft;
+            oPara2.Format.Alignment = Word.WdParagraphAlignment.wdAlignParagraphLeft;
             oPara2.Format.Alignment = Word.WdParagraphAlignment.wdAlignParagraphLeft;
 
             Microsoft.Office.Interop.Word.Range wrdRng = oPara2.Range;
@@ -1210,6 +1210,9 @@ namespace Farms
             oPara3.Range.Font.Bold = 1;
             oPara3.Range.Font.Underline = Microsoft.Office.Interop.Word.WdUnderline.wdUnderlineSingle;
             oPara3.Range.Text = "\n\n\nNote\n\n";
+            // The note starts its own paragraph, so it does not overwrite the heading.
+            oPara3.Range.InsertParagraphAfter();
+            oPara3 = oDoc.Content.Paragraphs.Add(ref oMissing);
             oPara3.Range.Font.Bold = 0;
             oPara3.Range.Font.Underline = Microsoft.Office.Interop.Word.WdUnderline.wdUnderlineNone;
             oPara3.Format.Alignment = Word.WdParagraphAlignment.wdAlignParagraphJustify;
