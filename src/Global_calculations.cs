@@ -833,7 +833,7 @@ namespace Farms
             GHG_HOM = GHG_CH4_HOM + GHG_N2O_HOM;
 
             //GHG emmsission
-            GHG_TOT_AD = GHG_EN_AD + GHG_HOM + GHG_CH4_FER + CHP_CO2 / 1000 + CHP_CH4 * Convert.ToDouble(GWP_CH4) / 1000;
+            GHG_TOT_AD = GHG_EN_AD + GHG_HOM + GHG_CH4_FER + CHP_CO2 / 1000 + CHP_CH4 * GWP_CH4 / 1000;
             GHG_TOT_AD_LIFE = GHG_TOT_AD * LIFE;
 
             #endregion
@@ -1186,20 +1186,20 @@ namespace Farms
 
             Microsoft.Office.Interop.Word.Range wrdRng = oPara2.Range;
             wrdRng.Text = "\n\nTotal amount of waste treated annually (t) : " +
-                double_conversion(Convert.ToDouble(TOT_IN.ToString()).ToString()) + "\nPotential annual biogas production (m3) : " +
+                double_conversion(TOT_IN.ToString()) + "\nPotential annual biogas production (m3) : " +
                 double_conversion(BG.ToString()) + "\nBiogas estimation based on : " + method
                 + "\n\nAnnual energy consumption for anaerobic digestion (kWh) : " +
-                double_conversion(Convert.ToDouble(AD_EN_CON.ToString()).ToString())
+                double_conversion(AD_EN_CON.ToString())
                 + "\nAnnual electricity production (kWh) : " +
-                double_conversion(Convert.ToDouble(EL_PROD.ToString()).ToString())
+                double_conversion(EL_PROD.ToString())
                 + "\nAnnual thermal energy production (kWh) : " +
-                double_conversion(Convert.ToDouble(TH_PROD.ToString()).ToString())
+                double_conversion(TH_PROD.ToString())
                 + "\n\nAnnual emissions during energy production (t CO2 eq.) : " +
-                double_conversion(Convert.ToDouble(CHP_GHG.ToString()).ToString())
+                double_conversion(CHP_GHG.ToString())
                 + "\nAnnual emissions caused by energy consumption for the operation of the digester (t CO2 eq.) : " +
-                double_conversion(Convert.ToDouble(GHG_EN_EL.ToString()).ToString())
+                double_conversion(GHG_EN_EL.ToString())
                 + "\nEmissions not emitted from other manure management systems (t CO2 eq.) : " +
-                double_conversion(Convert.ToDouble(GHG_MAN.ToString()).ToString());
+                double_conversion(GHG_MAN.ToString());
 
             oPara2.Format.SpaceAfter = 0;
             oPara2.Range.InsertParagraphAfter();
