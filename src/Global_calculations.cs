@@ -1182,7 +1182,6 @@ namespace Farms
             oPara2.Range.Font.Bold = 0;
             oPara2.Range.Font.Underline = Microsoft.Office.Interop.Word.WdUnderline.wdUnderlineNone;
             oPara2.Format.Alignment = Word.WdParagraphAlignment.wdAlignParagraphLeft;
-            oPara2.Format.Alignment = Word.WdParagraphAlignment.wdAlignParagraphLeft;
 
             Microsoft.Office.Interop.Word.Range wrdRng = oPara2.Range;
             wrdRng.Text = "\n\nTotal amount of waste treated annually (t) : " +
