@@ -743,21 +743,21 @@ namespace Farms
 
             //Estimation of Net Present Value of Total Cost for Current Situation
             int a = 1;
-            double x = 0;
-            double c = 0;
+            double year_cost = 0;
+            double total_cost = 0;
             do
             {
                 // Each year's cost grows by IR and is discounted by MDR. For cost 1,000, IR 0 and
                 // MDR 0.1, year 1 gives 1,000 / 1.1 ≈ 909.09.
-                x = TOT_COST_NOAD * Math.Pow(1 + IR, a - 1) / Math.Pow(1 + MDR, a);
+                year_cost = TOT_COST_NOAD * Math.Pow(1 + IR, a - 1) / Math.Pow(1 + MDR, a);
 
-                c = c + x;
+                total_cost = total_cost + year_cost;
 
                 a = a + 1;
             }
             while (a <= LIFE);
 
-            COST_NOAD_LIFE = c;
+            COST_NOAD_LIFE = total_cost;
 
             #endregion
         }
@@ -888,8 +888,8 @@ namespace Farms
             // Runs for i = 1 to LIFE and always at least one year. Each pass appends one row to
             // every A_ list. The lists are not cleared here, so calling this again without
             // reset_values appends another full set.
-            double zz = 0;
-            double xx = 0;
+            double total_balance = 0;
+            double year_balance = 0;
             int i = 0;
             do
             {
@@ -921,9 +921,9 @@ namespace Farms
 
                 // This uses the same growth and discount formula as the cost loops, so the present
                 // values can be compared.
-                xx = BALANCE * Math.Pow(1 + IR, i - 1) / Math.Pow(1 + MDR, i);
+                year_balance = BALANCE * Math.Pow(1 + IR, i - 1) / Math.Pow(1 + MDR, i);
 
-                zz = zz + xx;
+                total_balance = total_balance + year_balance;
 
                 A_N.Add(i);
                 A_LOAN_PAYMENT.Add(LOAN_PAY);
@@ -931,14 +931,14 @@ namespace Farms
                 A_TAX_COST.Add(TAX_COST);
                 A_INCOME.Add(INCOME);
                 A_BALANCE.Add(BALANCE);
-                A_BALANCE_AD_N.Add(xx);                
+                A_BALANCE_AD_N.Add(year_balance);                
 
             }
             while (i < LIFE);
 
             // The sign is flipped so that a lower value is better, as with the cost figures it is
             // compared with in option4_final.
-            BAL_AD_LIFE = zz * -1;
+            BAL_AD_LIFE = total_balance * -1;
 
             #endregion
         }
@@ -1000,21 +1000,21 @@ namespace Farms
            
 
             int a = 1;
-            double x = 0;
-            double c = 0;
+            double year_cost = 0;
+            double total_cost = 0;
             // This loop tests before the first pass, so LIFE < 1 leaves COST_OFF_LIFE at 0.
             // Otherwise it covers years 1 to LIFE.
             while (a <= LIFE)
                 {
 
-                x = COST_OFFSITE * Math.Pow(1 + IR, a - 1) / Math.Pow(1 + MDR, a);
+                year_cost = COST_OFFSITE * Math.Pow(1 + IR, a - 1) / Math.Pow(1 + MDR, a);
 
-                c = c + x;
+                total_cost = total_cost + year_cost;
 
                 a = a + 1;
                 }
 
-            COST_OFF_LIFE = c;
+            COST_OFF_LIFE = total_cost;
 
             //Estimating what is the Lifetime Less GHG Emmission
             if (GHG_TOT_LIFE < GHG_TOT_AD_LIFE)
