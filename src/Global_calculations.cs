@@ -1153,7 +1153,6 @@ namespace Farms
         public static void word_file_option5()
         {
             object oMissing = System.Reflection.Missing.Value;
-            object oEndOfDoc = "\\endofdoc";
             _Application oWord = new ApplicationClass();
             oWord.Visible = true; 
 
@@ -1183,8 +1182,7 @@ namespace Farms
             oPara2.Range.Font.Underline = Microsoft.Office.Interop.Word.WdUnderline.wdUnderlineNone;
             oPara2.Format.Alignment = Word.WdParagraphAlignment.wdAlignParagraphLeft;
 
-            Microsoft.Office.Interop.Word.Range wrdRng = oPara2.Range;
-            wrdRng.Text = "\n\nTotal amount of waste treated annually (t) : " +
+            oPara2.Range.Text = "\n\nTotal amount of waste treated annually (t) : " +
                 double_conversion(TOT_IN.ToString()) + "\nPotential annual biogas production (m3) : " +
                 double_conversion(BG.ToString()) + "\nBiogas estimation based on : " + method
                 + "\n\nAnnual energy consumption for anaerobic digestion (kWh) : " +
@@ -1220,8 +1218,7 @@ namespace Farms
             //Underline the word 'theoretical'
             object start = oPara3.Range.Start + 49;
             object end = oPara3.Range.Start + 60;
-            Microsoft.Office.Interop.Word.Range rng = oDoc.Range(ref start, ref end);
-            rng.Underline = Word.WdUnderline.wdUnderlineSingle;
+            oDoc.Range(ref start, ref end).Underline = Word.WdUnderline.wdUnderlineSingle;
 
             oPara3.Format.SpaceAfter = 0;
             oPara3.Range.InsertParagraphAfter();
